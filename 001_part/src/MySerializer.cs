@@ -714,20 +714,20 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num4, dest);
         }
-        // TaskType is not written as its underlying number. Poster, Sheild, RangeAndMelee and
-        // Weapon map to 1 to 4. The default member is skipped entirely, and any other value
-        // throws. Read uses the same table, so both switches must be changed together.
+        // TaskType is written as its number: Daily, Achievement, Growth and Activity are 1 to 4.
+        // The default value is skipped entirely, and any other value throws. Read uses the same
+        // table, so both switches must be changed together.
         var __enum = obj.taskType;
         if(__enum != default(global::FenveNo.TaskType)) {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			 switch(__enum) {
-				 case FenveNo.TaskType.Poster:
+				 case FenveNo.TaskType.Daily:
                     ProtoWriter.WriteInt32(1, dest);break;
-				 case FenveNo.TaskType.Sheild:
+				 case FenveNo.TaskType.Achievement:
                     ProtoWriter.WriteInt32(2, dest);break;
-				 case FenveNo.TaskType.RangeAndMelee:
+				 case FenveNo.TaskType.Growth:
                     ProtoWriter.WriteInt32(3, dest);break;
-				 case FenveNo.TaskType.Weapon:
+				 case FenveNo.TaskType.Activity:
                     ProtoWriter.WriteInt32(4, dest);break;
 				default: ProtoWriter.ThrowEnumException(dest, __enum);break;
 			}
@@ -794,15 +794,15 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
                 case 8: {
                     if(obj == null) obj = new global::FenveNo.DKTaskBase();
 
-                    // Only the numbers 1 to 4 are accepted, and anything else throws. Because the
-                    // writer never emits the default member, this field never carries a value
-                    // meant for it.
+                    // Only the numbers 1 to 4 (Daily to Activity) are accepted, and anything else
+                    // throws. The writer never emits the default value, so this field never
+                    // carries it.
                     int __enumValue = source.ReadInt32();
                     switch (__enumValue) {
-						 case 1: {obj.taskType = FenveNo.TaskType.Poster;break;}
-						 case 2: {obj.taskType = FenveNo.TaskType.Sheild;break;}
-						 case 3: {obj.taskType = FenveNo.TaskType.RangeAndMelee;break;}
-						 case 4: {obj.taskType = FenveNo.TaskType.Weapon;break;}
+						 case 1: {obj.taskType = FenveNo.TaskType.Daily;break;}
+						 case 2: {obj.taskType = FenveNo.TaskType.Achievement;break;}
+						 case 3: {obj.taskType = FenveNo.TaskType.Growth;break;}
+						 case 4: {obj.taskType = FenveNo.TaskType.Activity;break;}
 						default: source.ThrowEnumException(typeof(global::FenveNo.TaskType), __enumValue);break;
 					}
 
@@ -1976,7 +1976,7 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// Dispatches on the key from GetKeyImpl. Keys 0 to 14 normally never arrive here, because
     /// GetKeyImpl maps those types to 15. An unknown key writes nothing and does not throw.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {
 	    switch(key)	
 	    {
@@ -2054,7 +2054,7 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// value is the existing instance to merge into, or null to create a new one. An unknown key
     /// returns null.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoReader source)
     {
 	    switch(key)	
 	    {
