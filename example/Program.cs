@@ -1,4 +1,5 @@
 using FenveNo;
+using UnityEngine;
 
 // The library's example: a small data table written and read back with MySerializer.
 string path = args.Length > 0 ? args[0] : "table.bin";
@@ -31,4 +32,36 @@ foreach (var row in loaded.dkObjectList)
         _ => "",
     };
     Console.WriteLine($"{row.GetType().Name} id={row.id} {fields}");
+}
+
+// The host's part that Unity plays: the objects the game's scene holds, stepped frame by frame.
+var loadingUI = new GameObject("LoadingUI");
+loadingUI.SetActive(false);
+var loader = new GameObject("Loader");
+loader.SetActive(false);
+loader.AddComponent<AwakeForLoadingUI>().UI = loadingUI.transform;
+loader.SetActive(true);
+Console.WriteLine($"LoadingUI active after Awake: {loadingUI.activeSelf}");
+
+var coin = new GameObject("Coin");
+coin.transform.position = new Vector3(0, 1, 5);
+coin.AddComponent<AnimateScript>();
+coin.AddComponent<DrawGizmos>();
+var road = new GameObject("Road");
+var roadMaterial = new Material();
+var roadMaterial2 = new Material();
+var colorChanger = road.AddComponent<ChangeMaterialColor>();
+colorChanger.roadMaterial = roadMaterial;
+colorChanger.roadMaterial2 = roadMaterial2;
+
+for (int frame = 1; frame <= 650; frame++)
+{
+    EngineHost.Step(0.02f);
+    if (frame % 130 == 0)
+    {
+        Console.WriteLine($"t={Time.time:F2}s coin position={coin.transform.localPosition} angles={coin.transform.localEulerAngles} scale={coin.transform.localScale}");
+        Console.WriteLine($"        road colours={roadMaterial.GetColor("_Color")} {roadMaterial2.GetColor("_Color")}");
+        foreach (var (center, radius, color) in EngineHost.SceneViewGizmos)
+            Console.WriteLine($"        gizmo sphere at {center} radius {radius} colour {color}");
+    }
 }

@@ -1,0 +1,5 @@
+//玩家信息
+public class PlayerInfo
+{
+	public string playerName;
+}

@@ -1,0 +1,4 @@
+//上传代理的接口
+public interface UploadProxyRemote
+{
+}

@@ -1,0 +1,4 @@
+//WWW载入队列的接口
+public interface WWWLoadModelSetRemote
+{
+}

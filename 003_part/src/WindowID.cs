@@ -1,0 +1,5 @@
+//弹出窗口的ID
+public enum WindowID
+{
+	WindowID_AlertBoxViewPop,
+}
