@@ -11,7 +11,7 @@ public class NetConstants
 
 
 	public static string testServerandPort = "http://203.0.113.10:8080/XYY/dk";
-	public const string ServerandPort = "http://192.168.1.216:8080/xyy2_server/dk";
+	public static string ServerandPort = System.Environment.GetEnvironmentVariable ("SERVER_AND_PORT") ?? "http://192.168.1.216:8080/xyy2_server/dk";
 
 	public static string Interface1 = "/user.register";
 	public static string Interface2 = "/user.login";

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public class WWWLoadModelSet : MonoBehaviour, WWWLoadModelSetRemote
@@ -153,9 +154,19 @@ public class WWWLoadModelSet : MonoBehaviour, WWWLoadModelSetRemote
 	
 	public void RemoveWWWLoadModel (string url)
 	{
+		RemoveWWWLoadModel (task => ((WWWLoadModel)task).Url == url);
 	}
 	
 	public void RemoveWWWLoadModel (WWWLoadModel task)
 	{
+		RemoveWWWLoadModel (queued => queued == task);
+	}
+
+	private void RemoveWWWLoadModel (System.Predicate<WWWLoadModelRemote> match)
+	{
+		loadTasks = new Queue<WWWLoadModelRemote> (loadTasks.Where (task => !match (task)));
+		if (IsAllTaskFinish () && status != WWWLoadModelSetStatusEnum.WWWLoadModelSetStatus_Loading) {
+			status = WWWLoadModelSetStatusEnum.WWWLoadModelSetStatus_NONE;
+		}
 	}
 }
