@@ -65,3 +65,31 @@ for (int frame = 1; frame <= 650; frame++)
             Console.WriteLine($"        gizmo sphere at {center} radius {radius} colour {color}");
     }
 }
+
+// The uploads, against the server that SERVER_AND_PORT names (the stand-in server on 127.0.0.1).
+if (Environment.GetEnvironmentVariable("SERVER_AND_PORT") == null)
+{
+    Console.WriteLine("SERVER_AND_PORT is not set: no uploads.");
+    return;
+}
+var queue = new GameObject("Network").AddComponent<WWWLoadModelSet>();
+// As a login would: the server's user id is stored, and the local player takes it.
+EncryptedPlayerPrefs.SetString(NetConstants.KSessionUserID, "10086");
+DKSocialPlayer.PlayerSelf.UserId = "10086";
+GameSession.GetPlayerInfo().playerName = "Runner";
+GameSession.CurSelectClothesId = 3;
+
+var proxy = UploadProxy.GetInstance();
+bool giftAnswered = false;
+proxy.DoUploadScore(4200);
+proxy.DoUploadName("Runner");
+proxy.DoUpdateTelephone("not a number", www => { }, () => { });
+proxy.DoSendGift("10010", "5",
+    www => { Console.WriteLine($"gift sent, the server answered: {www.text}"); giftAnswered = true; },
+    () => { Console.WriteLine("gift failed"); giftAnswered = true; });
+for (int frame = 0; frame < 1000 && !(giftAnswered && queue.IsAllTaskFinish()); frame++)
+{
+    EngineHost.Step(0.02f);
+    Thread.Sleep(20);
+}
+Console.WriteLine($"uploads done at t={Time.time:F2}s; the player's name is now {DKSocialPlayer.PlayerSelf.NickName}");
