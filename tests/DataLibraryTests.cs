@@ -132,5 +132,8 @@ public class DataLibraryTests
         var person = new DKPerson { id = 5, data = new List<int> { 7, 8 } };
         Assert.Equal("<color='yellow'>id=5</color> \n<color='yellow'>list[0] = 7</color> \n<color='yellow'>list[1] = 8</color> \n",
             person.getDataStr());
+        // An empty list is not written, so the loaded person has none: only the id line.
+        var loaded = RoundTrip(new DKPerson { id = 6, data = new List<int>() });
+        Assert.Equal("<color='yellow'>id=6</color> \n", loaded.getDataStr());
     }
 }

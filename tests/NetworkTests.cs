@@ -199,6 +199,7 @@ public class NetworkTests : IClassFixture<GameServerFixture>, IDisposable
     [InlineData("DoRemoveFriends", true, "/friend.delete userId=u42 friendId=f5")]
     [InlineData("DoSendGift", true, "/gift.send useridFrom=u42 useridTo=f6 giftid=g1")]
     [InlineData("DoConfirmGift(friend)", true, "/gift.confirm giftId={\"userid_from\":\"f7\",\"userid_to\":\"u42\"}")]
+    [InlineData("DoConfirmGift(id)", true, "/gift.confirm giftId={\"userid_from\":\"f8\",\"userid_to\":\"u42\"}")]
     [InlineData("DoUpdateRankReward", true, "/user.update.rankReward userId=u42")]
     [InlineData("DoUpdateUI", false, "/user.update.playerIcon userId=u42 icon=icon3")]
     [InlineData("DoUpdateLevel", false, "/user.update.playerLevel userId=u42 level=12")]
@@ -223,6 +224,7 @@ public class NetworkTests : IClassFixture<GameServerFixture>, IDisposable
             case "DoRemoveFriends": proxy.DoRemoveFriends("f5", done, fail); break;
             case "DoSendGift": proxy.DoSendGift("f6", "g1", done, fail); break;
             case "DoConfirmGift(friend)": proxy.DoConfirmGift(new DKSocialPlayer { UserId = "f7" }, done, fail); break;
+            case "DoConfirmGift(id)": proxy.DoConfirmGift("f8", done, fail); break;
             case "DoUpdateRankReward": proxy.DoUpdateRankReward(done, fail); break;
             case "DoUpdateUI": proxy.DoUpdateUI("icon3"); break;
             case "DoUpdateLevel": proxy.DoUpdateLevel(12); break;
@@ -243,11 +245,14 @@ public class NetworkTests : IClassFixture<GameServerFixture>, IDisposable
     }
 
     [Theory]
-    [InlineData(500, false, true, "{\"id\":\"u42\",\"ws\":500,\"a\":\"Ann\",\"q\":\"7\"}")]
-    [InlineData(500, true, true, "{\"id\":\"u42\",\"ws\":0,\"a\":\"Ann\",\"q\":\"7\"}")]
-    [InlineData(0, false, false, "{\"id\":\"\",\"ws\":120,\"a\":\"Ann\",\"q\":\"7\",\"accoutType\":\"101\"}")]
-    public void ScoreUploadKeepsTheWeekTopZeroesACheatAndNamesTheAccountTypeWithoutAUserId(int weekTop, bool cheat, bool hasUserId, string data)
+    [InlineData(500, false, true, "Ann", "{\"id\":\"u42\",\"ws\":500,\"a\":\"Ann\",\"q\":\"7\"}")]
+    [InlineData(500, true, true, "Ann", "{\"id\":\"u42\",\"ws\":0,\"a\":\"Ann\",\"q\":\"7\"}")]
+    [InlineData(0, false, false, "Ann", "{\"id\":\"\",\"ws\":120,\"a\":\"Ann\",\"q\":\"7\",\"accoutType\":\"101\"}")]
+    // A quote or backslash in the name is escaped, so it stays inside the name.
+    [InlineData(0, false, true, "A\"n\\n", "{\"id\":\"u42\",\"ws\":120,\"a\":\"A\\\"n\\\\n\",\"q\":\"7\"}")]
+    public void ScoreUploadKeepsTheWeekTopZeroesACheatAndNamesTheAccountTypeWithoutAUserId(int weekTop, bool cheat, bool hasUserId, string name, string data)
     {
+        GameSession.GetPlayerInfo().playerName = name;
         DKSocialPlayer.PlayerSelf.WeekTopScore = weekTop;
         DKSocialPlayer.PlayerSelf.isCheat = cheat;
         if (!hasUserId)

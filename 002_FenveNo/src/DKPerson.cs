@@ -20,7 +20,7 @@ namespace FenveNo
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("<color='yellow'>id=" + id + "</color> \n");
-            for (int i = 0; i < data.Count; i++)
+            for (int i = 0; data != null && i < data.Count; i++)
             {
                 sb.Append("<color='yellow'>list[" + i + "] = " + data[i] + "</color> \n");
             }

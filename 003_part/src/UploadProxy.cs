@@ -49,7 +49,7 @@ public class UploadProxy : UploadProxyRemote
 		temp.Append (newscore);
 		temp.Append (dou);
 		temp.Append (qutationMark);temp.Append ("a");temp.Append (qutationMark);temp.Append (comMark);
-		temp.Append (qutationMark);temp.Append (newName);temp.Append (qutationMark);
+		temp.Append (qutationMark);temp.Append (System.Web.HttpUtility.JavaScriptStringEncode (newName));temp.Append (qutationMark);
 		temp.Append (dou);
 		temp.Append (qutationMark);temp.Append ("q");temp.Append (qutationMark);temp.Append (comMark);
 		temp.Append (qutationMark);temp.Append (newClothesID);temp.Append (qutationMark);
@@ -319,8 +319,8 @@ public class UploadProxy : UploadProxyRemote
 		string tKeyGiftId = "giftId";
 		bool bool3;
 		
-		string json = "{" + "\"" + "userid_from" + "\"" + ":" + "\"" + "fromid" + "\""
-				+ "," + "\"" + "userid_to" + "\"" + ":" + "\"" + "toid" + "\"" + "}";
+		string json = "{" + "\"" + "userid_from" + "\"" + ":" + "\"" + gf + "\""
+				+ "," + "\"" + "userid_to" + "\"" + ":" + "\"" + DKSocialPlayer.PlayerSelf.UserId + "\"" + "}";
 
 		string contentGiftId = EncryptUtil.EncryptDES (json, deviceID, out bool3);
 		

@@ -84,6 +84,10 @@ public class WWWLoadModel  : WWWLoadModelRemote{
     public void OnLoadFailure()
     {
 		
+        if (myWWW != null)
+        {
+            myWWW.Dispose();
+        }
         if (--tryTime >= 0)
         {
             waitMe++;

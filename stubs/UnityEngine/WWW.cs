@@ -1,23 +1,26 @@
-// Stand-in for Unity's engine: a real HTTP request, GET without a form, a form post with one.
+// Stand-in for Unity's engine: a real HTTP request, GET without a form, a form post with one;
+// Dispose aborts it.
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public class WWW
+    public class WWW : System.IDisposable
     {
         private static readonly HttpClient client = new HttpClient();
 
+        private readonly CancellationTokenSource abort = new CancellationTokenSource();
         private volatile bool done;
 
         public WWW(string url)
         {
-            Load(client.GetAsync(url));
+            Load(client.GetAsync(url, abort.Token));
         }
 
         public WWW(string url, WWWForm form)
         {
-            Load(client.PostAsync(url, new FormUrlEncodedContent(form.fields)));
+            Load(client.PostAsync(url, new FormUrlEncodedContent(form.fields), abort.Token));
         }
 
         /// <summary>True once the answer or the failure is in.</summary>
@@ -31,12 +34,17 @@ namespace UnityEngine
 
         public string text { get; private set; }
 
+        public void Dispose()
+        {
+            abort.Cancel();
+        }
+
         private async void Load(Task<HttpResponseMessage> request)
         {
             try
             {
                 HttpResponseMessage response = await request.ConfigureAwait(false);
-                text = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+                text = await response.Content.ReadAsStringAsync(abort.Token).ConfigureAwait(false);
                 if (!response.IsSuccessStatusCode)
                     error = (int)response.StatusCode + " " + response.ReasonPhrase;
             }
