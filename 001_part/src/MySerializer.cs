@@ -181,130 +181,116 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
                     // field 1 came first, obj would be a plain DKObject and the cast would throw
                     // InvalidCastException.
                     var __type = (global::FenveNo.DKPerson)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKPerson DKPerson = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
                     // The subtype reader may have created a new instance, so obj must take its
                     // return value. Later fields, such as id, then land on the concrete object.
-                    obj = (global::FenveNo.DKObject)DKPerson;
+                    obj = DKPerson;
                     break;
 				}
                 case 11: {
                     var __type = (global::FenveNo.DKRecharge)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKRecharge DKRecharge = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKRecharge;
+                    obj = DKRecharge;
                     break;
 				}
                 case 12: {
                     var __type = (global::FenveNo.DKUseItem)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKUseItem DKUseItem = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKUseItem;
+                    obj = DKUseItem;
                     break;
 				}
                 case 13: {
                     var __type = (global::FenveNo.DKStore)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKStore DKStore = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKStore;
+                    obj = DKStore;
                     break;
 				}
                 case 14: {
                     var __type = (global::FenveNo.DKHero)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKHero DKHero = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKHero;
+                    obj = DKHero;
                     break;
 				}
                 case 15: {
                     var __type = (global::FenveNo.DKClothes)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKClothes DKClothes = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKClothes;
+                    obj = DKClothes;
                     break;
 				}
                 case 16: {
                     var __type = (global::FenveNo.DKPet)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKPet DKPet = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKPet;
+                    obj = DKPet;
                     break;
 				}
                 case 17: {
                     var __type = (global::FenveNo.DKSignIn)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKSignIn DKSignIn = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKSignIn;
+                    obj = DKSignIn;
                     break;
 				}
                 case 18: {
                     var __type = (global::FenveNo.DKTaskBase)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKTaskBase DKTaskBase = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKTaskBase;
+                    obj = DKTaskBase;
                     break;
 				}
                 case 19: {
                     var __type = (global::FenveNo.DKLuckDraw)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKLuckDraw DKLuckDraw = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKLuckDraw;
+                    obj = DKLuckDraw;
                     break;
 				}
                 case 20: {
                     var __type = (global::FenveNo.DKUpgradeGameSkill)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKUpgradeGameSkill DKUpgradeGameSkill = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKUpgradeGameSkill;
+                    obj = DKUpgradeGameSkill;
                     break;
 				}
                 case 21: {
                     var __type = (global::FenveNo.DKAudioSource)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKAudioSource DKAudioSource = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKAudioSource;
+                    obj = DKAudioSource;
                     break;
 				}
                 case 22: {
                     var __type = (global::FenveNo.DKGameAudioInfo)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKGameAudioInfo DKGameAudioInfo = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKGameAudioInfo;
+                    obj = DKGameAudioInfo;
                     break;
 				}
                 case 23: {
                     var __type = (global::FenveNo.DKSkill)obj;
-                    obj = (global::FenveNo.DKObject)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKSkill DKSkill = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKObject)DKSkill;
+                    obj = DKSkill;
                     break;
 				}
                 // Unknown field numbers are skipped, not rejected, so data written with extra
@@ -355,11 +341,10 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
         // an empty list also writes nothing, so a reader cannot tell the two apart.
         List<global::FenveNo.DKKeyValue<int, int>> list = obj.goods;
         if(list != null) {
-            var __pointer = list;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list.Count; i++) {
                 ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-                var token = ProtoWriter.StartSubItem(__pointer[i], dest);
-                Write(__pointer[i], dest);
+                var token = ProtoWriter.StartSubItem(list[i], dest);
+                Write(list[i], dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
@@ -419,9 +404,8 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
                     do {
                         // Every element starts from null, so each one is a fresh DKKeyValue
                         // instead of being merged into a previous element.
-                        var __type = (global::FenveNo.DKKeyValue<int, int>)null;
                         var token = ProtoReader.StartSubItem(source);
-                        FenveNo.DKKeyValue<int, int> DKKeyValueInt32Int32 = Read(__type, source);
+                        FenveNo.DKKeyValue<int, int> DKKeyValueInt32Int32 = Read((global::FenveNo.DKKeyValue<int, int>)null, source);
                         ProtoReader.EndSubItem(token, source);
                         __list.Add(DKKeyValueInt32Int32);
                     } while(source.TryReadFieldHeader(__fieldNumber));
@@ -472,10 +456,9 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
         // WriteInt32 and takes ten bytes on the wire.
         List<int> list = obj.skillList;
         if(list != null) {
-            var __pointer = list;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list.Count; i++) {
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pointer[i], dest);
+                ProtoWriter.WriteInt32(list[i], dest);
             }
         }
         int num = obj.defaultClothesId;
@@ -485,10 +468,9 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
         }
         List<int> list2 = obj.clothesList;
         if(list2 != null) {
-            var __pointer = list2;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list2.Count; i++) {
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pointer[i], dest);
+                ProtoWriter.WriteInt32(list2[i], dest);
             }
         }
         int num2 = obj.star;
@@ -498,42 +480,37 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
         }
         List<int> list3 = obj.showAudio;
         if(list3 != null) {
-            var __pointer = list3;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list3.Count; i++) {
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pointer[i], dest);
+                ProtoWriter.WriteInt32(list3[i], dest);
             }
         }
         List<int> list4 = obj.hurtAudio;
         if(list4 != null) {
-            var __pointer = list4;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list4.Count; i++) {
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pointer[i], dest);
+                ProtoWriter.WriteInt32(list4[i], dest);
             }
         }
         List<int> list5 = obj.startGameAudio;
         if(list5 != null) {
-            var __pointer = list5;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list5.Count; i++) {
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pointer[i], dest);
+                ProtoWriter.WriteInt32(list5[i], dest);
             }
         }
         List<int> list6 = obj.hiAudio;
         if(list6 != null) {
-            var __pointer = list6;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list6.Count; i++) {
                 ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pointer[i], dest);
+                ProtoWriter.WriteInt32(list6[i], dest);
             }
         }
         List<int> list7 = obj.jumpAudio;
         if(list7 != null) {
-            var __pointer = list7;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list7.Count; i++) {
                 ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pointer[i], dest);
+                ProtoWriter.WriteInt32(list7[i], dest);
             }
         }
         int num3 = obj.showOrder;
@@ -819,11 +796,10 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
                     // a DKTaskGroth. The wrapper must therefore precede base fields 1 to 9 on the
                     // wire.
                     var __type = (global::FenveNo.DKTaskGroth)obj;
-                    obj = (global::FenveNo.DKTaskBase)__type;
                     var token = ProtoReader.StartSubItem(source);
                     FenveNo.DKTaskGroth DKTaskGroth = Read(__type, source);
                     ProtoReader.EndSubItem(token, source);
-                    obj = (global::FenveNo.DKTaskBase)DKTaskGroth;
+                    obj = DKTaskGroth;
                     break;
 				}
                 default:
@@ -989,11 +965,10 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
         }
         List<global::FenveNo.DKKeyValue<int, int>> list = obj.goods;
         if(list != null) {
-            var __pointer = list;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list.Count; i++) {
                 ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-                var token = ProtoWriter.StartSubItem(__pointer[i], dest);
-                Write(__pointer[i], dest);
+                var token = ProtoWriter.StartSubItem(list[i], dest);
+                Write(list[i], dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
@@ -1030,9 +1005,8 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
                     if(__list == null) obj.goods = __list = new List<global::FenveNo.DKKeyValue<int, int>>();
                     var __fieldNumber = source.FieldNumber;
                     do {
-                        var __type = (global::FenveNo.DKKeyValue<int, int>)null;
                         var token = ProtoReader.StartSubItem(source);
-                        FenveNo.DKKeyValue<int, int> DKKeyValueInt32Int32 = Read(__type, source);
+                        FenveNo.DKKeyValue<int, int> DKKeyValueInt32Int32 = Read((global::FenveNo.DKKeyValue<int, int>)null, source);
                         ProtoReader.EndSubItem(token, source);
                         __list.Add(DKKeyValueInt32Int32);
                     } while(source.TryReadFieldHeader(__fieldNumber));
@@ -1103,10 +1077,9 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
         }
         List<int> list = obj.skillList;
         if(list != null) {
-            var __pointer = list;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list.Count; i++) {
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pointer[i], dest);
+                ProtoWriter.WriteInt32(list[i], dest);
             }
         }
         string text7 = obj.bagAssetPath;
@@ -1618,10 +1591,9 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
 
         List<int> list = obj.data;
         if(list != null) {
-            var __pointer = list;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list.Count; i++) {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pointer[i], dest);
+                ProtoWriter.WriteInt32(list[i], dest);
             }
         }
     }
@@ -1709,11 +1681,10 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
         // their concrete type in a round trip. A null element would fail in that writer.
         List<global::FenveNo.DKObject> list = obj.dkObjectList;
         if(list != null) {
-            var __pointer = list;
-            for(int i = 0; i < __pointer.Count; i++) {
+            for(int i = 0; i < list.Count; i++) {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-                var token = ProtoWriter.StartSubItem(__pointer[i], dest);
-                Write(__pointer[i], dest);
+                var token = ProtoWriter.StartSubItem(list[i], dest);
+                Write(list[i], dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
@@ -1731,9 +1702,8 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
                     do {
                         // Elements start from null so that the subtype wrapper inside each one
                         // decides the concrete type created.
-                        var __type = (global::FenveNo.DKObject)null;
                         var token = ProtoReader.StartSubItem(source);
-                        FenveNo.DKObject DKObject = Read(__type, source);
+                        FenveNo.DKObject DKObject = Read((global::FenveNo.DKObject)null, source);
                         ProtoReader.EndSubItem(token, source);
                         __list.Add(DKObject);
                     } while(source.TryReadFieldHeader(__fieldNumber));
@@ -2101,7 +2071,7 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
         case 20:
 	         return Read((global::FenveNo.DKKeyValue<float, int>)value, source);
         case 21:
-	         return _21(value, source);
+	         return ReadTaskType(value, source);
            default:
             return null;
         }
@@ -2111,7 +2081,7 @@ public sealed class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// A boxed enum cannot be cast from null, so a null value is replaced by the enum's default
     /// before Read is called.
     /// </summary>
-    internal static object _21(object value, ProtoReader source) => value == null ? Read(default(global::FenveNo.TaskType), source) : Read((global::FenveNo.TaskType)value, source);
+    internal static object ReadTaskType(object value, ProtoReader source) => value == null ? Read(default(global::FenveNo.TaskType), source) : Read((global::FenveNo.TaskType)value, source);
     
 }
 
