@@ -37,32 +37,30 @@ public class UploadProxy : UploadProxyRemote
 
 		GameSession.RankClothesId = GameSession.CurSelectClothesId;
 
-		string qutationMark = "\"";
-		string comMark = ":";
-		string dou = ",";
-		StringBuilder temp = new StringBuilder ();
-		temp.Append ("{");
-		temp.Append (qutationMark);temp.Append ("id");temp.Append (qutationMark);temp.Append (comMark);
-		temp.Append (qutationMark);temp.Append (NetConstants.GetUserID ());temp.Append (qutationMark);
-		temp.Append (dou);
-		temp.Append (qutationMark);temp.Append ("ws");temp.Append (qutationMark);temp.Append (comMark);
-		temp.Append (newscore);
-		temp.Append (dou);
-		temp.Append (qutationMark);temp.Append ("a");temp.Append (qutationMark);temp.Append (comMark);
-		temp.Append (qutationMark);temp.Append (System.Web.HttpUtility.JavaScriptStringEncode (newName));temp.Append (qutationMark);
-		temp.Append (dou);
-		temp.Append (qutationMark);temp.Append ("q");temp.Append (qutationMark);temp.Append (comMark);
-		temp.Append (qutationMark);temp.Append (newClothesID);temp.Append (qutationMark);
+		string quotationMark = "\"";
+		string colon = ":";
+		string comma = ",";
+		StringBuilder json = new StringBuilder ();
+		json.Append ("{");
+		json.Append (quotationMark);json.Append ("id");json.Append (quotationMark);json.Append (colon);
+		json.Append (quotationMark);json.Append (NetConstants.GetUserID ());json.Append (quotationMark);
+		json.Append (comma);
+		json.Append (quotationMark);json.Append ("ws");json.Append (quotationMark);json.Append (colon);
+		json.Append (newscore);
+		json.Append (comma);
+		json.Append (quotationMark);json.Append ("a");json.Append (quotationMark);json.Append (colon);
+		json.Append (quotationMark);json.Append (System.Web.HttpUtility.JavaScriptStringEncode (newName));json.Append (quotationMark);
+		json.Append (comma);
+		json.Append (quotationMark);json.Append ("q");json.Append (quotationMark);json.Append (colon);
+		json.Append (quotationMark);json.Append (newClothesID);json.Append (quotationMark);
 		if(NetConstants.GetUserID() == string.Empty) {
-			temp.Append (dou);
-			temp.Append (qutationMark);temp.Append ("accoutType");temp.Append (qutationMark);temp.Append (comMark);
-			temp.Append (qutationMark);temp.Append ("101");temp.Append (qutationMark);
+			json.Append (comma);
+			json.Append (quotationMark);json.Append ("accoutType");json.Append (quotationMark);json.Append (colon);
+			json.Append (quotationMark);json.Append ("101");json.Append (quotationMark);
 		}
-		temp.Append ("}");
+		json.Append ("}");
 
-		string tempContent = temp.ToString();
-
-		string content = EncryptUtil.EncryptDES (tempContent, deviceID, out trueOrFalse);
+		string content = EncryptUtil.EncryptDES (json.ToString(), deviceID, out trueOrFalse);
 		
 		if (trueOrFalse) {
 			form.AddField (tKeyData, content);
@@ -86,12 +84,11 @@ public class UploadProxy : UploadProxyRemote
 
 		string deviceID = NetConstants.GetDeviceID ();
 		string userID = NetConstants.GetUserID ();
-		string userName = newName;
 
 		bool uIDTrueOrFalse;bool uNameTrueOrFalse;
 		
 		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out uIDTrueOrFalse);
-		string contentUserName = EncryptUtil.EncryptDES (userName, deviceID, out uNameTrueOrFalse);
+		string contentUserName = EncryptUtil.EncryptDES (newName, deviceID, out uNameTrueOrFalse);
 		
 		if (uIDTrueOrFalse && uNameTrueOrFalse) {
 			form.AddField (tKeyDeviceID, deviceID);
@@ -114,12 +111,11 @@ public class UploadProxy : UploadProxyRemote
 		
 		string deviceID = NetConstants.GetDeviceID();
 		string userID = NetConstants.GetUserID();
-		string userName = newName;
 		
 		bool uIDTrueOrFalse;bool uNameTrueOrFalse;
 		
 		string contentUserID = EncryptUtil.EncryptDES(userID, deviceID, out uIDTrueOrFalse);
-		string contentUserName = EncryptUtil.EncryptDES(userName, deviceID, out uNameTrueOrFalse);
+		string contentUserName = EncryptUtil.EncryptDES(newName, deviceID, out uNameTrueOrFalse);
 		
 		if(uIDTrueOrFalse && uNameTrueOrFalse) {
 			form.AddField(tKeyDeviceID, deviceID);
@@ -170,11 +166,9 @@ public class UploadProxy : UploadProxyRemote
 		string deviceID = NetConstants.GetDeviceID ();
 		
 		string tKeyUserID = "id";
-		string userID = friendID;
-		
 		bool trueOrFalse;
 		
-		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out trueOrFalse);
+		string contentUserID = EncryptUtil.EncryptDES (friendID, deviceID, out trueOrFalse);
 		
 		if (trueOrFalse) {
 			form.AddField (tKeyDeviceID, deviceID);
@@ -203,11 +197,11 @@ public class UploadProxy : UploadProxyRemote
 		
 		bool trueOrFalse;
 		
-		string contentUserID = EncryptUtil.EncryptDES (json, deviceID, out trueOrFalse);
+		string content = EncryptUtil.EncryptDES (json, deviceID, out trueOrFalse);
 		
 		if (trueOrFalse) {
 			form.AddField (tKeyDeviceID, deviceID);
-			form.AddField (tKeyUserID, contentUserID);
+			form.AddField (tKeyUserID, content);
 			
 			WWWLoadModel model = WWWLoadModel.GenerateInstance (url, form, successAction, failAction);
 			WWWLoadModelSet.Instance.AddWWWLoadModel (model);
@@ -226,11 +220,9 @@ public class UploadProxy : UploadProxyRemote
 		string deviceID = NetConstants.GetDeviceID ();
 		
 		string tKeyUserID = "id";
-		string userID = friendID;
-		
 		bool trueOrFalse;
 		
-		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out trueOrFalse);
+		string contentUserID = EncryptUtil.EncryptDES (friendID, deviceID, out trueOrFalse);
 		
 		if (trueOrFalse) {
 			form.AddField (tKeyDeviceID, deviceID);
@@ -252,18 +244,18 @@ public class UploadProxy : UploadProxyRemote
 		
 		string tKeyUserID = "userId";
 		string userID = NetConstants.GetUserID ();
-		bool boo;
-		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out boo);
+		bool userTrueOrFalse;
+		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out userTrueOrFalse);
 		
-		string tQKID = "friendId";
-		bool trueOrFalse;
-		string content = EncryptUtil.EncryptDES (friendsid, deviceID, out trueOrFalse);
+		string tKeyFriendID = "friendId";
+		bool friendTrueOrFalse;
+		string contentFriendID = EncryptUtil.EncryptDES (friendsid, deviceID, out friendTrueOrFalse);
 		
-		if (trueOrFalse && boo) {
+		if (friendTrueOrFalse && userTrueOrFalse) {
 			WWWForm form = new WWWForm ();
 			form.AddField (tKeyDeviceID, deviceID);
 			form.AddField (tKeyUserID, contentUserID);
-			form.AddField (tQKID, content);
+			form.AddField (tKeyFriendID, contentFriendID);
 			
 			WWWLoadModel model = WWWLoadModel.GenerateInstance (url, form, successAction, failAction);
 			WWWLoadModelSet.Instance.AddWWWLoadModel (model);
@@ -281,18 +273,18 @@ public class UploadProxy : UploadProxyRemote
 		
 		string tKeyFromUID = "useridFrom";
 		string fromUID = NetConstants.GetUserID ();
-		bool bool1;
-		string contentFromUID = EncryptUtil.EncryptDES (fromUID, deviceID, out bool1);
+		bool fromTrueOrFalse;
+		string contentFromUID = EncryptUtil.EncryptDES (fromUID, deviceID, out fromTrueOrFalse);
 		
 		string tKeyToUID = "useridTo";
-		bool bool2;
-		string contentToUID = EncryptUtil.EncryptDES (toUId, deviceID, out bool2);
+		bool toTrueOrFalse;
+		string contentToUID = EncryptUtil.EncryptDES (toUId, deviceID, out toTrueOrFalse);
 		
 		string tKeyGiftId = "giftid";
-		bool bool3;
-		string contentGiftId = EncryptUtil.EncryptDES (giftId, deviceID, out bool3);
+		bool giftTrueOrFalse;
+		string contentGiftId = EncryptUtil.EncryptDES (giftId, deviceID, out giftTrueOrFalse);
 		
-		if (bool1 && bool2 && bool3) {
+		if (fromTrueOrFalse && toTrueOrFalse && giftTrueOrFalse) {
 			WWWForm form = new WWWForm ();
 			form.AddField (tKeyDeviceID, deviceID);
 			form.AddField (tKeyFromUID, contentFromUID);
@@ -309,7 +301,7 @@ public class UploadProxy : UploadProxyRemote
 
 
 
-	public void DoConfirmGift(string gf, WWWLoadModel.WWWLoadComplete success, WWWLoadModel.WWWLoadFailure failure)
+	public void DoConfirmGift(string fromUserId, WWWLoadModel.WWWLoadComplete success, WWWLoadModel.WWWLoadFailure failure)
 	{
 		string url = NetConstants.ServerandPort + NetConstants.IConfirmGift;
 		
@@ -317,14 +309,14 @@ public class UploadProxy : UploadProxyRemote
 		string deviceID = NetConstants.GetDeviceID ();
 		
 		string tKeyGiftId = "giftId";
-		bool bool3;
+		bool trueOrFalse;
 		
-		string json = "{" + "\"" + "userid_from" + "\"" + ":" + "\"" + gf + "\""
+		string json = "{" + "\"" + "userid_from" + "\"" + ":" + "\"" + fromUserId + "\""
 				+ "," + "\"" + "userid_to" + "\"" + ":" + "\"" + DKSocialPlayer.PlayerSelf.UserId + "\"" + "}";
 
-		string contentGiftId = EncryptUtil.EncryptDES (json, deviceID, out bool3);
+		string contentGiftId = EncryptUtil.EncryptDES (json, deviceID, out trueOrFalse);
 		
-		if (bool3) {
+		if (trueOrFalse) {
 			WWWForm form = new WWWForm ();
 			form.AddField (tKeyDeviceID, deviceID);
 			form.AddField (tKeyGiftId, contentGiftId);
@@ -343,15 +335,15 @@ public class UploadProxy : UploadProxyRemote
 		string deviceID = NetConstants.GetDeviceID ();
 		
 		string tKeyGiftId = "giftId";
-		bool bool3;
+		bool trueOrFalse;
 		
 		string json = "{" + "\"" + "userid_from" + "\"" + ":" + "\"" + aFriend.UserId + "\""
 								+ "," + "\"" + "userid_to" + "\"" + ":" + "\"" + DKSocialPlayer.PlayerSelf.UserId + "\"" + "}";
 		
 		
-		string contentGiftId = EncryptUtil.EncryptDES (json, deviceID, out bool3);
+		string contentGiftId = EncryptUtil.EncryptDES (json, deviceID, out trueOrFalse);
 		
-		if (bool3) {
+		if (trueOrFalse) {
 			WWWForm form = new WWWForm ();
 			form.AddField (tKeyDeviceID, deviceID);
 			form.AddField (tKeyGiftId, contentGiftId);
@@ -372,12 +364,12 @@ public class UploadProxy : UploadProxyRemote
 		
 		string tKeyUserID = "userId";
 		string userID = NetConstants.GetUserID ();
-		bool boo;
-		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out boo);
+		bool trueOrFalse;
+		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out trueOrFalse);
 		
 		WWWForm form = new WWWForm ();
 		
-		if (boo) {
+		if (trueOrFalse) {
 			form.AddField (tKeyDeviceID, deviceID);
 			form.AddField (tKeyUserID, contentUserID);
 			
@@ -398,18 +390,18 @@ public class UploadProxy : UploadProxyRemote
 		string tKeyUserID = "userId";
 		string userID = NetConstants.GetUserID ();
 		
-		string IconKeyUI = "icon";
-		bool boo1;
-		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out boo1);
+		string tKeyIcon = "icon";
+		bool userTrueOrFalse;
+		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out userTrueOrFalse);
 		
-		bool boo2;
-		string contentIcon = EncryptUtil.EncryptDES (ui, deviceID, out boo2);
+		bool iconTrueOrFalse;
+		string contentIcon = EncryptUtil.EncryptDES (ui, deviceID, out iconTrueOrFalse);
 		
-		if (boo2 && boo1) {
+		if (iconTrueOrFalse && userTrueOrFalse) {
 			WWWForm form = new WWWForm ();
 			form.AddField (tKeyDeviceID, deviceID);
 			form.AddField (tKeyUserID, contentUserID);
-			form.AddField (IconKeyUI, contentIcon);
+			form.AddField (tKeyIcon, contentIcon);
 			HDebug.Log(url);
 			HDebug.Log(ui);
 			WWWLoadModel model = WWWLoadModel.GenerateInstance (url, form);
@@ -429,18 +421,18 @@ public class UploadProxy : UploadProxyRemote
 		string tKeyUserID = "userId";
 		string userID = NetConstants.GetUserID ();
 
-		string tKey = "level";
-		bool boo1;
-		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out boo1);
+		string tKeyLevel = "level";
+		bool userTrueOrFalse;
+		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out userTrueOrFalse);
 
-		bool boo2;
-		string contentLevel = EncryptUtil.EncryptDES (level + string.Empty, deviceID, out boo2);
+		bool levelTrueOrFalse;
+		string contentLevel = EncryptUtil.EncryptDES (level + string.Empty, deviceID, out levelTrueOrFalse);
 
-		if (boo2 && boo1) {
+		if (levelTrueOrFalse && userTrueOrFalse) {
 			WWWForm form = new WWWForm ();
 			form.AddField (tKeyDeviceID, deviceID);
 			form.AddField (tKeyUserID, contentUserID);
-			form.AddField (tKey, contentLevel);
+			form.AddField (tKeyLevel, contentLevel);
 
 			WWWLoadModel model = WWWLoadModel.GenerateInstance (url, form);
 			WWWLoadModelSet.Instance.AddWWWLoadModel (model);
@@ -457,22 +449,21 @@ public class UploadProxy : UploadProxyRemote
 		
 		string tKeyUserID = "userId";
 		string userID = NetConstants.GetUserID ();
-		bool b1;
-		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out b1);
+		bool userTrueOrFalse;
+		string contentUserID = EncryptUtil.EncryptDES (userID, deviceID, out userTrueOrFalse);
 		
 		string tKeyPlatform = "activity_platform";
-		bool b2;
-		string contentPlatform = EncryptUtil.EncryptDES (DKSocialPlayer.PlayerSelf.AccountType, deviceID, out b2);
+		bool platformTrueOrFalse;
+		string contentPlatform = EncryptUtil.EncryptDES (DKSocialPlayer.PlayerSelf.AccountType, deviceID, out platformTrueOrFalse);
 		
-		string CDKey = "CDKey";
-		string tQKID = cdKey;
+		string tKeyCDKey = "CDKey";
 		
-		if (b1 && b2) {
+		if (userTrueOrFalse && platformTrueOrFalse) {
 			WWWForm form = new WWWForm ();
 			form.AddField (tKeyDeviceID, deviceID);
 			form.AddField (tKeyUserID, contentUserID);
 			form.AddField (tKeyPlatform, contentPlatform);
-			form.AddField (CDKey, tQKID);
+			form.AddField (tKeyCDKey, cdKey);
 			
 			WWWLoadModel model = WWWLoadModel.GenerateInstance (url, form, successAction, failAction);
 			WWWLoadModelSet.Instance.AddWWWLoadModel (model);
@@ -497,11 +488,11 @@ public class UploadProxy : UploadProxyRemote
 		
 		string buyRecord = EncryptUtil.EncryptDES (buyRecordContent, deviceID);
 		
-		WWWForm top10form = new WWWForm ();
-		top10form.AddField ("deviceId", deviceID);
-		top10form.AddField ("buyRecord", buyRecord);
+		WWWForm form = new WWWForm ();
+		form.AddField ("deviceId", deviceID);
+		form.AddField ("buyRecord", buyRecord);
 		
-		WWWLoadModel model = WWWLoadModel.GenerateInstance (url, top10form);
+		WWWLoadModel model = WWWLoadModel.GenerateInstance (url, form);
 		WWWLoadModelSet.Instance.AddWWWLoadModel (model);
 	}
 

@@ -52,16 +52,14 @@ public class WWWLoadModel  : WWWLoadModelRemote{
     //开始加载， 返回的是这个WWW
     public WWW StartLoad()
     {
-        WWW result = null;
         if(form == null)
         {
-            result = new WWW(url);
+            myWWW = new WWW(url);
         }
         else
         {
-            result = new WWW(url, form);
+            myWWW = new WWW(url, form);
         }
-        myWWW = result;
         return myWWW;
     }
 

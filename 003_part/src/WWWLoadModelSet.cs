@@ -5,9 +5,9 @@ using UnityEngine;
 
 public class WWWLoadModelSet : MonoBehaviour, WWWLoadModelSetRemote
 {
-	private static WWWLoadModelSet ResourHolder;
+	private static WWWLoadModelSet instance;
 	private Queue<WWWLoadModelRemote> loadTasks;
-	private WWWLoadModelRemote currentLoadTasks;
+	private WWWLoadModelRemote currentLoadTask;
 	
 	private WWWLoadModelSetStatusEnum status;
 	
@@ -20,14 +20,14 @@ public class WWWLoadModelSet : MonoBehaviour, WWWLoadModelSetRemote
 	
 	public static WWWLoadModelSet Instance {
 		get{
-			return ResourHolder;
+			return instance;
 		}
 	}
 	
 	void Awake ()
 	{
 		loadTasks = new Queue<WWWLoadModelRemote> ();
-		ResourHolder = this;
+		instance = this;
 	}
 	
 	void Start ()
@@ -49,12 +49,12 @@ public class WWWLoadModelSet : MonoBehaviour, WWWLoadModelSetRemote
 				break;
 			case WWWLoadModelSetStatusEnum.WWWLoadModelSetStatus_ForceLoadNext:
 			case WWWLoadModelSetStatusEnum.WWWLoadModelSetStatus_NotLoading:
-				currentLoadTasks = loadTasks.Dequeue ();
+				currentLoadTask = loadTasks.Dequeue ();
 				if (NetworkUtil.CheckNetworkAvailable ()) {
-					setTimeOut (currentLoadTasks.GetWaitMe ());
+					setTimeOut (currentLoadTask.GetWaitMe ());
 					status = WWWLoadModelSetStatusEnum.WWWLoadModelSetStatus_Loading;
 					StopCoroutine(iEnumerator_WaitForComplete);
-					StartCoroutine (iEnumerator_WaitForComplete, currentLoadTasks.StartLoad ());
+					StartCoroutine (iEnumerator_WaitForComplete, currentLoadTask.StartLoad ());
 				} else {
 					ForceNextModel();
 				}
@@ -93,13 +93,13 @@ public class WWWLoadModelSet : MonoBehaviour, WWWLoadModelSetRemote
 	
 	private IEnumerator LoadComplete ()
 	{
-		currentLoadTasks.OnLoadComplete ();
+		currentLoadTask.OnLoadComplete ();
 		yield return null;
 	}
 	
 	private IEnumerator LoadFailure ()
 	{
-		currentLoadTasks.OnLoadFailure ();
+		currentLoadTask.OnLoadFailure ();
 		
 		yield return null;
 	}
@@ -121,8 +121,7 @@ public class WWWLoadModelSet : MonoBehaviour, WWWLoadModelSetRemote
 
 		if (task != null) {
 			
-			WWWLoadModelRemote taskRemote = (WWWLoadModelRemote)task;
-			loadTasks.Enqueue (taskRemote);
+			loadTasks.Enqueue (task);
 		}
 		
 	}
